@@ -23,7 +23,7 @@ namespace Lordenia.ManagementConsole.DbDefence
 
         protected override void OnAction(Microsoft.ManagementConsole.Action action, AsyncStatus status)
         {
-            switch ((string)(action as ActionsPaneItem).Tag)
+            switch ((string)action.Tag)
             {
                 case "Refresh":
                     {
@@ -34,7 +34,7 @@ namespace Lordenia.ManagementConsole.DbDefence
 
         protected override void OnSelectionAction(Microsoft.ManagementConsole.Action action, AsyncStatus status)
         {
-            switch ((string)(action as ActionsPaneItem).Tag)
+            switch ((string)action.Tag)
             {
                 case "Properties":
                     {
