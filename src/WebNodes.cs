@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Microsoft.ManagementConsole;
 
 namespace Lordenia.ManagementConsole.DbDefence
@@ -33,8 +32,7 @@ namespace Lordenia.ManagementConsole.DbDefence
 
             try
             {
-                IEnumerable<string> pools = Layer1.PrimaryPoolSource.GetApplicationPools();
-                foreach (string pool in pools)
+                foreach (string pool in Layer1.PrimaryPoolSource.GetApplicationPools())
                 {
                     w = new WebNode(true, pool);
                     w.Load();
@@ -47,8 +45,7 @@ namespace Lordenia.ManagementConsole.DbDefence
 
             try
             {
-                IEnumerable<string> pools79 = Layer1.SecondaryPoolSource.GetApplicationPools();
-                foreach (string pool in pools79)
+                foreach (string pool in Layer1.SecondaryPoolSource.GetApplicationPools())
                 {
                     w = new WebNode(true, pool);
                     w.Load();
@@ -62,8 +59,7 @@ namespace Lordenia.ManagementConsole.DbDefence
             {
                 if (fEmpty)
                 {
-                    IEnumerable<string> pools6 = Layer1.FallbackPoolSource.GetApplicationPools();
-                    foreach (string pool in pools6)
+                    foreach (string pool in Layer1.FallbackPoolSource.GetApplicationPools())
                     {
                         w = new WebNode(true, pool);
                         w.Load();
