@@ -9,8 +9,8 @@ namespace Lordenia.ManagementConsole.DbDefence
         {
         }
 
-        public WebNodes(bool t)
-            : base(t)
+        public WebNodes(bool hideExpandIcon)
+            : base(hideExpandIcon)
         {
 
             FormViewDescription wvd = new FormViewDescription();
