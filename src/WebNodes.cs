@@ -32,7 +32,7 @@ namespace Lordenia.ManagementConsole.DbDefence
 
             try
             {
-                foreach (string pool in Layer1.PrimaryPoolSource.GetApplicationPools())
+                foreach (string pool in PoolSource.PrimaryPoolSource.GetApplicationPools())
                 {
                     w = new WebNode(true, pool);
                     w.Load();
@@ -45,7 +45,7 @@ namespace Lordenia.ManagementConsole.DbDefence
 
             try
             {
-                foreach (string pool in Layer1.SecondaryPoolSource.GetApplicationPools())
+                foreach (string pool in PoolSource.SecondaryPoolSource.GetApplicationPools())
                 {
                     w = new WebNode(true, pool);
                     w.Load();
@@ -59,7 +59,7 @@ namespace Lordenia.ManagementConsole.DbDefence
             {
                 if (fEmpty)
                 {
-                    foreach (string pool in Layer1.FallbackPoolSource.GetApplicationPools())
+                    foreach (string pool in PoolSource.FallbackPoolSource.GetApplicationPools())
                     {
                         w = new WebNode(true, pool);
                         w.Load();

@@ -5,11 +5,11 @@ using System.Xml;
 
 namespace Lordenia.ManagementConsole.DbDefence
 {
-    class Layer1
+    class PoolSource
     {
-        public static Layer1 PrimaryPoolSource = new Layer1 { file = "system32/inetsrv/config/applicationHost.config" };
-        public static Layer1 SecondaryPoolSource = new Layer1 { file = "sysnative/inetsrv/config/applicationHost.config" };
-        public static Layer1 FallbackPoolSource = new Layer1 { file = "system32/inetsrv/MetaBase.xml" };
+        public static PoolSource PrimaryPoolSource = new PoolSource { file = "system32/inetsrv/config/applicationHost.config" };
+        public static PoolSource SecondaryPoolSource = new PoolSource { file = "sysnative/inetsrv/config/applicationHost.config" };
+        public static PoolSource FallbackPoolSource = new PoolSource { file = "system32/inetsrv/MetaBase.xml" };
 
         string file;
 
